@@ -1,0 +1,22 @@
+using UnityEngine;
+using UnityEngine.XR;
+
+public class Freezescript : MonoBehaviour
+{
+ 
+    // Start is called before the first frame update
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+    
+
+
+    }
+
+
+}
