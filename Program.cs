@@ -61,7 +61,7 @@ public static class Program
         {
             var key = Array.IndexOf(Enum.GetNames<KeyCode>(), word);
             if (key < 0) Console.WriteLine($"{word} is no key");
-            else keys.Add((KeyCode)key);
+            else keys.Add(Enum.GetValues<KeyCode>()[key]);
         }
         var camera = GameObject.Find("Main Camera").transform;
         camera.localRotation = InputTracking.headRotation;
