@@ -12,7 +12,7 @@ public class VRmirror : MonoBehaviour
 
     public bool stop;
 
-    private bool mirror_bool = true;
+    private bool matching = true;
 
     private Vector3 match_start;
 
@@ -28,8 +28,8 @@ public class VRmirror : MonoBehaviour
     
         public void match()
     {
-        if (mirror_bool == false){
-            mirror_bool = true;
+        if (matching == false){
+            matching = true;
         }
         
         gameObject.transform.localPosition = match_start + cam.transform.position;
@@ -45,8 +45,8 @@ public class VRmirror : MonoBehaviour
 
     public void mirror()
     { 
-        if (mirror_bool == true){
-            mirror_bool = false;
+        if (matching == true){
+            matching = false;
         }
         
         gameObject.transform.position = new Vector3(cam.transform.position.x, cam.transform.position.y, Mathf.Abs(cam.transform.position.z - GlassMirror.transform.position.z));
