@@ -21,7 +21,7 @@ public class GenerateStimuli : MonoBehaviour{
     
     bool updateTimer = false;
 
-    bool flag = false;
+    bool show = false;
     
     
     public float distance;
@@ -54,7 +54,7 @@ public class GenerateStimuli : MonoBehaviour{
          if (myTime > 2)
         {
             myTime = 0;
-            disableSpheres();
+            toggleSpheres();
         }
         
         
@@ -77,7 +77,7 @@ public class GenerateStimuli : MonoBehaviour{
          {       
         
               updateTimer = true;
-              red_one.GetComponent<MeshRenderer>().enabled = flag;
+              red_one.GetComponent<MeshRenderer>().enabled = show;
                
           }
 
@@ -87,14 +87,14 @@ public class GenerateStimuli : MonoBehaviour{
 
    
 
-    void disableSpheres()
+    void toggleSpheres()
     {
         
-        blue_one.GetComponent<MeshRenderer>().enabled = flag;
+        blue_one.GetComponent<MeshRenderer>().enabled = show;
 
-        blue_two.GetComponent<MeshRenderer>().enabled = flag;
+        blue_two.GetComponent<MeshRenderer>().enabled = show;
         
-        flag = !flag;
+        show = !show;
         updateTimer = false;
     }
 
