@@ -16,10 +16,10 @@ public class CameraReset : MonoBehaviour
     {
         if (Input.GetKeyDown(KeyCode.Tab))
         {
-            GameObject Camera = GameObject.Find("MainCameraParent");
-            Camera.transform.position = startposition;
-            GameObject childCam = Camera.transform.GetChild(0).gameObject;
-            Camera.transform.position = -1 * childCam.transform.position;
+            GameObject cameraParent = GameObject.Find("MainCameraParent");
+            cameraParent.transform.position = startposition;
+            GameObject childCam = cameraParent.transform.GetChild(0).gameObject;
+            cameraParent.transform.position = -1 * childCam.transform.position;
         }
 
 
