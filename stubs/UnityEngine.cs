@@ -9,6 +9,7 @@ namespace UnityEngine
     {
         public float x, y, z;
         public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
+        public static Vector3 zero => default;
         public static implicit operator N.Vector3(Vector3 v) => new(v.x, v.y, v.z);
         public static implicit operator Vector3(N.Vector3 v) => new(v.X, v.Y, v.Z);
         public static Vector3 operator +(Vector3 a, Vector3 b) => new(a.x + b.x, a.y + b.y, a.z + b.z);

@@ -25,7 +25,7 @@ public class JobTests
         Program.Frame("head 1 1.6 2 0 0 0");
         Program.Frame("F");
         Program.Frame("Tab");
-        Near(new Vector3(0, 0, 0), Of("Main Camera").position);
+        Near(Vector3.zero, Of("Main Camera").position);
     }
 
     [Fact]
@@ -44,7 +44,7 @@ public class JobTests
     {
         Program.Frame("P");
         Program.Frame("head 1 0 0 0 0 0");
-        Near(new Vector3(0, 0, 0), Of("Main Camera").position);
+        Near(Vector3.zero, Of("Main Camera").position);
         Program.Frame("P");
         Program.Frame("");
         Near(new Vector3(1, 0, 0), Of("Main Camera").position);

@@ -4,7 +4,7 @@ using UnityEngine.XR;
 public class CameraReset : MonoBehaviour
 {
     
-    public Vector3 startposition = new Vector3(0f, 0f, 0f);
+    public Vector3 startposition = Vector3.zero;
     
     void Start()
     { 
